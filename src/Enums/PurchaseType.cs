@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace CoreLogCollector.DataModel.Models.Enums
+{
+    /// <summary>
+    /// Stored as the name text, so renaming a member breaks saved records.
+    /// </summary>
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum PurchaseType
+    {
+        CHARGE,
+        BONUS,
+        CASHPRESENT,
+        PURCHARSE,
+        ITEMPRESENT,
+    }
+}

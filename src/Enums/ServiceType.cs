@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace CoreLogCollector.DataModel.Models.Enums
+{
+    /// <summary>
+    /// Not referenced by any shown record or API method.
+    /// </summary>
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum ServiceType
+    {
+        GOOGLE,
+        APPLE,
+        NAVER,
+        SK,
+        ETC
+    }
+}

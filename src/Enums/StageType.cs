@@ -1,0 +1,23 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace CoreLogCollector.DataModel.Models.Enums
+{
+    /// <summary>
+    /// Stored as the name text, so renaming a member breaks saved records.
+    /// </summary>
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum StageType
+    {
+        STAGE,
+        EVENTSTAGE,
+        GUILD,
+        FRIENDSHIP,
+        MISSION,
+        PVE,
+        PVP,
+        PVMP,
+        QUEST,
+        SIEGE
+    }
+}
