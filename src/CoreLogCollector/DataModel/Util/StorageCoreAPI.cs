@@ -178,7 +178,7 @@ namespace CoreLogCollector.DataModel.Util
             // null if no open was reported yet.
             try{
                 //타입이 첫 실행이고 타입이 어플 최초실행일 때 AUTH값 초기화한다.
-                if(entryType == FlowType.OPEN && connectType == ConnectType.APP){
+                if(entryType == FlowType.IN && connectType == ConnectType.APP){
                     string key = Guid.NewGuid().ToString();
                     connectKey = key;
                     authSeq = key;
@@ -186,7 +186,7 @@ namespace CoreLogCollector.DataModel.Util
                     // Copied into baseInfo so that every other report type sends the new session
                     // sequence.
                     baseInfo.AuthSEQ = authSeq;
-                }else if(entryType == FlowType.OPEN && connectType == ConnectType.CONTENT){
+                }else if(entryType == FlowType.IN && connectType == ConnectType.CONTENT){
                     string key  = Guid.NewGuid().ToString();
                     connectKey = key;
                 }
