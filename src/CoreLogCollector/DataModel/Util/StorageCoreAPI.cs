@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using CoreLogCollector.DataModel.Models;
 using CoreLogCollector.DataModel.Models.Enums;
 using CoreLogCollector.DataModel.Models.NestedObject;
@@ -194,7 +195,7 @@ namespace CoreLogCollector.DataModel.Util
                 ConnectInfo info = new ConnectInfo();
                 // Local device time with no zone, at second precision, for example "2024-01-05
                 // 09:03:07". The same format is used in every report.
-                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 info.SDKVer = baseInfo.SDKVer;
                 info.APIVer = baseInfo.APIVer;
                 info.TargetVer = baseInfo.TargetVer;
@@ -266,7 +267,7 @@ namespace CoreLogCollector.DataModel.Util
             ){
             try{
                 ContentActInfo info = new ContentActInfo();
-                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 info.SDKVer = baseInfo.SDKVer;
                 info.APIVer = baseInfo.APIVer;
                 info.TargetVer = baseInfo.TargetVer;
@@ -320,7 +321,7 @@ namespace CoreLogCollector.DataModel.Util
         public void FileDownloadInfos(string FileName, int FileSeq, string FileVersion, string ErrorMessage){
             try{
                 FileDownloadInfo info = new FileDownloadInfo();
-                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 info.SDKVer = baseInfo.SDKVer;
                 info.APIVer = baseInfo.APIVer;
                 info.TargetVer = baseInfo.TargetVer;
@@ -378,7 +379,7 @@ namespace CoreLogCollector.DataModel.Util
         public void AdPerformInfos(ContentType PromoteContentType, AdsActType PromoteAdsActType, string PromoteContentName, string PromoteContent, string PromoteJoinKey, IEnumerable<JoinContent> PromoteJoinContent, string ReferrerPageName){
             try{
                 AdPerformInfo info = new AdPerformInfo();
-                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 info.SDKVer = baseInfo.SDKVer;
                 info.APIVer = baseInfo.APIVer;
                 info.TargetVer = baseInfo.TargetVer;
@@ -427,7 +428,7 @@ namespace CoreLogCollector.DataModel.Util
         public void InstallInfos(InstallType AppInstallType, string ReferrerURL, string APPVersion, StateType DeviceInstallStateType, ResultType DeviceInstallResult, string InstallErrorMessage, string PushToken){
             try{
                 InstallInfo info = new InstallInfo();
-                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 info.SDKVer = baseInfo.SDKVer;
                 info.APIVer = baseInfo.APIVer;
                 info.TargetVer = baseInfo.TargetVer;
@@ -487,7 +488,7 @@ namespace CoreLogCollector.DataModel.Util
                 baseInfo.CharID = CharID;
 
                 FriendshipInfo info = new FriendshipInfo();
-                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 info.SDKVer = baseInfo.SDKVer;
                 info.APIVer = baseInfo.APIVer;
                 info.TargetVer = baseInfo.TargetVer;
@@ -534,7 +535,7 @@ namespace CoreLogCollector.DataModel.Util
         public void ItemChangeInfos(FlowType ItemFlowType, ChangeType ItemChangeType, string ChangeDetail, string ContentName, string ContentCode, IEnumerable<ItemsInfo> ItemsInfo, string ChangeName = ""){
             try{
                 ItemChangeInfo info = new ItemChangeInfo();
-                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 info.SDKVer = baseInfo.SDKVer;
                 info.APIVer = baseInfo.APIVer;
                 info.TargetVer = baseInfo.TargetVer;
@@ -582,7 +583,7 @@ namespace CoreLogCollector.DataModel.Util
                 // serialization), so a lazily generated sequence would produce new objects without
                 // these fields.
                 foreach(ItemChangeInfo info in ItemChangeInfoList){
-                    info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                    info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                     info.SDKVer = baseInfo.SDKVer;
                     info.APIVer = baseInfo.APIVer;
                     info.TargetVer = baseInfo.TargetVer;
@@ -634,7 +635,7 @@ namespace CoreLogCollector.DataModel.Util
         public void VMoneyChangeInfos(FlowType MoneyFlowType, string MoneyName, MoneyChangeType MoneyChangeType, string MoneyChangeDetail, string ContentName, string ContentCode, MoneyType MoneyType, long Amount, long HoldAmount, string MoneyChangeName = ""){
             try{
                 VMoneyChangeInfo info = new VMoneyChangeInfo();
-                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 info.SDKVer = baseInfo.SDKVer;
                 info.APIVer = baseInfo.APIVer;
                 info.TargetVer = baseInfo.TargetVer;
@@ -683,7 +684,7 @@ namespace CoreLogCollector.DataModel.Util
                 // time and shared fields, and a lazily built sequence would serialize fresh,
                 // unfilled objects.
                 foreach(VMoneyChangeInfo info in VMoneyChangeInfoList){
-                    info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                    info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                     info.SDKVer = baseInfo.SDKVer;
                     info.APIVer = baseInfo.APIVer;
                     info.TargetVer = baseInfo.TargetVer;
@@ -742,7 +743,7 @@ namespace CoreLogCollector.DataModel.Util
                                         string BeforeLevelDesc, string AfterLevelDesc, ResultType ChangeResultType, string MoneyCode, string MoneyName, int MoneyAmount){
             try{
                 ResourceChangeInfo info = new ResourceChangeInfo();
-                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 info.SDKVer = baseInfo.SDKVer;
                 info.APIVer = baseInfo.APIVer;
                 info.TargetVer = baseInfo.TargetVer;
@@ -810,7 +811,7 @@ namespace CoreLogCollector.DataModel.Util
                         ResultType PayResultType, string PayResultMessage){
             try{
                 BuyInfo info = new BuyInfo();
-                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                info.EventDateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 info.SDKVer = baseInfo.SDKVer;
                 info.APIVer = baseInfo.APIVer;
                 info.TargetVer = baseInfo.TargetVer;
@@ -839,8 +840,8 @@ namespace CoreLogCollector.DataModel.Util
                 info.PayToolCode = PayToolCode;
                 // The validity dates use the same text format as the event time, without a zone.
                 // An unset DateTime gives "0001-01-01 00:00:00".
-                info.Sdate = Sdate.ToString("yyyy-MM-dd HH:mm:ss");
-                info.Edate = Edate.ToString("yyyy-MM-dd HH:mm:ss");
+                info.Sdate = Sdate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+                info.Edate = Edate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 info.ReceiveMemberID = ReceiveMemberID;
                 info.Balance = Balance;
                 info.PayResultType = PayResultType;
